@@ -9,7 +9,7 @@ namespace RenkliReceteToken
 {
     public static class RenkliRecete
     {
-        private static string BaseURL = "https://renklirecete.saglik.gov.tr/";
+        private static string BaseURL = System.Configuration.ConfigurationManager.AppSettings["RenkliReceteBaseURL"] ?? "https://renklirecete.saglik.gov.tr/";
 
         /// <summary>
         /// The returned string is marshalled to native callers as an ANSI char pointer.

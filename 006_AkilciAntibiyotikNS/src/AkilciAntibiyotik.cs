@@ -7,7 +7,7 @@ namespace AkilciAntibiyotikNS
 {
     public static class AkilciAntibiyotik
     {
-        private static string BaseURL = "https://hsyshes.saglik.gov.tr/";
+        private static string BaseURL = System.Configuration.ConfigurationManager.AppSettings["AkilciAntibiyotikBaseURL"] ?? "https://hsyshes.saglik.gov.tr/";
 
         /// <summary>
         /// The result is marshalled as an ANSI C string for native callers; non-ASCII characters in
