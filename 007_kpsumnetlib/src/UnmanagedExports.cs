@@ -4,6 +4,7 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Net;
 using System.IO;
+using RGiesecke.DllExport;
 
 namespace kpsumnetlib
 {
