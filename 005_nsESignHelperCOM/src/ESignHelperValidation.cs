@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using log4net;
 using tr.gov.tubitak.uekae.esya.api.xmlsignature;
 using tr.gov.tubitak.uekae.esya.api.asn.x509;
-using nsESignHelperCOM.Utils;
+using ESignHelper.Utils;
 using tr.gov.tubitak.uekae.esya.api.certificate.validation;
 using tr.gov.tubitak.uekae.esya.api.certificate.validation.check.certificate;
 using tr.gov.tubitak.uekae.esya.api.xmlsignature.document;
