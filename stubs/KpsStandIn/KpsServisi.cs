@@ -84,19 +84,20 @@ namespace KpsStandIn
             string numara = operation == "YabanciTcKimlikNoIleKisiSorgula" ? "KimlikNo" : "TcKimlikNo";
             JsonElement kisi = kisiler.FirstOrDefault(k => k.TryGetProperty(numara, out JsonElement n) && n.GetString() == no);
             string hata = kisi.ValueKind == JsonValueKind.Undefined ? no + " numaralı kişi kayıtlı değil" : null;
+            T Oku<T>() where T : class => hata == null ? kisi.Deserialize<T>(Json) : null;
             KisiAdresBilgisi adres = hata == null ? kisi.GetProperty("Adres").Deserialize<KisiAdresBilgisi>(Json) : null;
             switch (operation)
             {
                 case "TcKimlikNoIleKisiSorgula":
-                    return new KPSServisSonucuKisiTemelBilgisi { Hata = hata, Sonuc = hata == null ? kisi.Deserialize<KisiTemelBilgisi>(Json) : null };
+                    return new KPSServisSonucuKisiTemelBilgisi { Hata = hata, Sonuc = Oku<KisiTemelBilgisi>() };
                 case "TcKimlikNoIleNufusCuzdanBilgisiSorgula":
-                    return new KPSServisSonucuKisiCuzdanBilgisi { Hata = hata, Sonuc = hata == null ? kisi.Deserialize<KisiCuzdanBilgisi>(Json) : null };
+                    return new KPSServisSonucuKisiCuzdanBilgisi { Hata = hata, Sonuc = Oku<KisiCuzdanBilgisi>() };
                 case "TcKimlikNoIleNufusKayitOrnegiSorgula":
                     return new KPSServisSonucuArrayOfKisiTemelBilgisi { Hata = hata, Sonuc = hata == null ? kisiler
                         .Where(k => k.TryGetProperty("HaneNo", out JsonElement hane) && hane.GetString() == kisi.GetProperty("HaneNo").GetString())
                         .Select(k => k.Deserialize<KisiTemelBilgisi>(Json)).ToArray() : null };
                 case "YabanciTcKimlikNoIleKisiSorgula":
-                    return new KPSServisSonucuYabanciKisiBilgisi { Hata = hata, Sonuc = hata == null ? kisi.Deserialize<YabanciKisiBilgisi>(Json) : null };
+                    return new KPSServisSonucuYabanciKisiBilgisi { Hata = hata, Sonuc = Oku<YabanciKisiBilgisi>() };
                 case "TcKimlikNoAdresTipiSorgula":
                     return new KPSServisSonucuAdresTipi { Hata = hata, Sonuc = adres?.AdresTipi ?? AdresTipi.Tanimsiz };
                 case "TcKimlikNoIleAdresBilgisiSorgula":
