@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using nsESignHelperCOM;
-using tr.gov.tubitak.uekae.esya.api.asn.x509;
 using tr.gov.tubitak.uekae.esya.api.common;
 using Xunit;
 
@@ -49,8 +48,8 @@ public class ClsESignHelperCOMTests
 
         var shown = Dialogs.Answer(() =>
         {
-            valid = nsESignHelperCOM.ESignHelperValidation.isValidCertificate(new ECertificate(File.ReadAllBytes(Path.Combine("esign", "nitelikli.cer"))));
-            expired = nsESignHelperCOM.ESignHelperValidation.isValidCertificate(new ECertificate(File.ReadAllBytes(Path.Combine("esign", "suresi-dolmus.cer"))));
+            valid = nsESignHelperCOM.ESignHelperValidation.isValidCertificate(ESignHelperTests.Certificate("nitelikli.cer"));
+            expired = nsESignHelperCOM.ESignHelperValidation.isValidCertificate(ESignHelperTests.Certificate("suresi-dolmus.cer"));
         });
 
         Assert.True(valid);

@@ -12,7 +12,7 @@ using Xunit;
 [Collection("SmartCard")]
 public class ESignHelperTests
 {
-    static ECertificate Certificate(string file)
+    internal static ECertificate Certificate(string file)
     {
         return new ECertificate(File.ReadAllBytes(Path.Combine("esign", file)));
     }
