@@ -36,8 +36,7 @@ namespace ESignHelper
             {
                 Context context = new Context(getConfigurationDir());
                 context.Config = new Config(getConfigurationDir() + @"\xmlsignature-config.xml");
-                XMLSignature signature = new XMLSignature(context);
-                signature.addDocument(ESignHelperUtil.createDocumentFromXMLString(signedXMLValue.Trim()));
+                XMLSignature signature = XMLSignature.parse(ESignHelperUtil.createDocumentFromXMLString(signedXMLValue.Trim()), context);
                 ValidationResult res = signature.verify();
                 return res.toXml();
             }

@@ -105,6 +105,7 @@ namespace tr.gov.tubitak.uekae.esya.api.xmlsignature
         XmlDocument document;
         X509Certificate2 keyCertificate;
         XmlElement signature;
+        bool parsed;
 
         public XMLSignature(Context context)
         {
@@ -157,13 +158,19 @@ namespace tr.gov.tubitak.uekae.esya.api.xmlsignature
         {
             XMLSignature signature = new XMLSignature(context);
             signature.addDocument(document);
+            signature.parsed = true;
             return signature;
         }
 
-        /// <summary>Checks the first XML signature in the document with the certificate of its KeyInfo.</summary>
+        /// <summary>
+        /// Checks the first XML signature in the parsed document with the certificate of its KeyInfo.
+        /// A signature made with the constructor holds no signature read from a document.
+        /// </summary>
         public ValidationResult verify()
         {
-            XmlElement element = document?.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).OfType<XmlElement>().FirstOrDefault();
+            if (!parsed)
+                throw new XMLSignatureException("Doğrulanacak imza okunmadı");
+            XmlElement element = document.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).OfType<XmlElement>().FirstOrDefault();
             if (element == null)
                 throw new XMLSignatureException("Belgede XML imzası yok");
             SignedXml signedXml = new SignedXml(document);

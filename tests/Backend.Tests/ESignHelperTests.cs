@@ -7,6 +7,8 @@ using ESignHelper.GUI;
 using ESignHelper.Utils;
 using tr.gov.tubitak.uekae.esya.api.asn.x509;
 using tr.gov.tubitak.uekae.esya.api.common;
+using tr.gov.tubitak.uekae.esya.api.xmlsignature;
+using tr.gov.tubitak.uekae.esya.api.xmlsignature.config;
 using Xunit;
 
 [Collection("SmartCard")]
@@ -15,6 +17,21 @@ public class ESignHelperTests
     internal static ECertificate Certificate(string file)
     {
         return new ECertificate(File.ReadAllBytes(Path.Combine("esign", file)));
+    }
+
+    /// <summary>The XML signed as signXML signs it behind the owner check: with the qualified card's signer.</summary>
+    internal static string SignedXml(string xml)
+    {
+        Dialogs.InsertCard("nitelikli.p12");
+        SmartCardManager manager = SmartCardManager.getInstance();
+        ECertificate certificate = manager.getSignatureCertificate(true, false);
+        Context context = new Context("Configuration/docs/config");
+        context.Config = new Config("Configuration/docs/config/xmlsignature-config.xml");
+        XMLSignature signature = new XMLSignature(context);
+        signature.addDocument(ESignHelperUtil.createDocumentFromXMLString(xml));
+        signature.addKeyInfo(certificate);
+        signature.sign(manager.getSigner("1234", certificate));
+        return System.Text.Encoding.UTF8.GetString(signature.write());
     }
 
     [Fact]
@@ -110,18 +127,30 @@ public class ESignHelperTests
     }
 
     [Fact]
+    public void verifySignatureFromXMLValue_verifies_the_signature_in_the_xml_and_catches_a_change()
+    {
+        string signed = SignedXml("<recete no=\"1\"/>");
+
+        Assert.Contains("valid=\"true\"", ESignHelperValidation.verifySignatureFromXMLValue(signed));
+        Assert.Contains("valid=\"false\"", ESignHelperValidation.verifySignatureFromXMLValue(signed.Replace("no=\"1\"", "no=\"2\"")));
+    }
+
+    [Fact]
     public void isValidCertificate_accepts_a_certificate_under_a_trusted_root_only_while_it_is_valid()
     {
-        bool valid = false, expired = true, untrusted = true;
+        bool valid = false, expired = true, untrusted = true, afterReset = false;
 
         var shown = Dialogs.Answer(() =>
         {
             valid = ESignHelperValidation.isValidCertificate(Certificate("nitelikli.cer"));
             expired = ESignHelperValidation.isValidCertificate(Certificate("suresi-dolmus.cer"));
             untrusted = ESignHelperValidation.isValidCertificate(Certificate("guvenilmeyen-kok.cer"));
+            CertValidationPolicyManager.getInstance().reset();
+            afterReset = ESignHelperValidation.isValidCertificate(Certificate("nitelikli.cer"));
         });
 
         Assert.True(valid);
+        Assert.True(afterReset);
         Assert.False(expired);
         Assert.False(untrusted);
         Assert.Equal(2, shown.Count);

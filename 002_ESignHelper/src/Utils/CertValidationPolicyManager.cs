@@ -18,6 +18,7 @@ namespace ESignHelper.Utils
 
         public ValidationPolicy getValidationPolicy()
         {
+            init();
             return this.validationPolicy;
         }
 
@@ -45,7 +46,8 @@ namespace ESignHelper.Utils
             {
                 string currPath = Directory.GetCurrentDirectory();
                 String path = currPath + "\\Configuration\\docs\\config\\certval-policy.xml";
-                validationPolicy = PolicyReader.readValidationPolicy(new FileStream(path, FileMode.Open, FileAccess.Read));
+                using (FileStream policyFile = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    validationPolicy = PolicyReader.readValidationPolicy(policyFile);
             }
         }
     }
