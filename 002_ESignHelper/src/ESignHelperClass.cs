@@ -60,7 +60,7 @@ namespace ESignHelper
                     refPin = null;
                 }
                 signedBase64XML = null;
-                if (refPin == null)
+                if (refPin == null || baseSigner == null)
                 {
                     String nameSurname;
                     String identityNumber;

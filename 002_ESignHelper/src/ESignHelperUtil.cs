@@ -25,7 +25,7 @@ namespace ESignHelper
         {
             //get the names of all dll which related to this project
             String[] allAssemblies_path =
-                Directory.GetFiles(@"C:\Users\jdoe\Desktop\WSESign\Test\sLib", "*.dll");
+                Directory.GetFiles(ESignHelperValidation.getAppDir(), "*.dll");
 
             var loadedAssemblies = AppDomain.CurrentDomain.GetAssemblies().ToList();
             var loadedPaths = loadedAssemblies.Select(a => a.Location).ToArray();
@@ -34,7 +34,7 @@ namespace ESignHelper
             var toLoad = allAssemblies_path.Where(r => !loadedPaths.Contains(r, StringComparer.InvariantCultureIgnoreCase)).ToList<String>();
 
             //loading dll to domain
-            toLoad.ForEach(path => loadedAssemblies.Add(AppDomain.CurrentDomain.Load(AssemblyName.GetAssemblyName(path))));
+            toLoad.ForEach(path => loadedAssemblies.Add(Assembly.LoadFrom(path)));
 
 
             StringBuilder sb = new StringBuilder();

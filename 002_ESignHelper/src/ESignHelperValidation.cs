@@ -21,7 +21,7 @@ namespace ESignHelper
 
         public static String getAppDir()
         {
-            return Directory.GetCurrentDirectory();
+            return Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         }
 
         public static String getConfigurationDir()

@@ -123,6 +123,7 @@ namespace nsESignHelperCOM
                 catch (Exception ex)
                 {
                     Logla("Hata : getCertificateFromSmartCard(out smartCardManager, out signingCert);" + ex.Message);
+                    throw;
                 }
 
                 if (isCertificateChecked.Trim() == "0")
@@ -148,9 +149,9 @@ namespace nsESignHelperCOM
 
                 signedBase64XML = null;
 
-                if (refPin == null)
+                if (refPin == null || baseSigner == null)
                 {
-                    Logla("if (refPin == null)");
+                    Logla("if (refPin == null || baseSigner == null)");
                     bool attr;
                     string nameSurname;
                     string identityNumber;
@@ -243,6 +244,7 @@ namespace nsESignHelperCOM
                 catch (Exception ex)
                 {
                     Logla("Hata : getCertificateFromSmartCard(out smartCardManager, out signingCert);" + ex.Message);
+                    throw;
                 }
 
                 if (isCertificateChecked.Trim() == "0")
@@ -268,9 +270,9 @@ namespace nsESignHelperCOM
 
                 signedBase64Content = null;
 
-                if (refPin == null)
+                if (refPin == null || baseSigner == null)
                 {
-                    Logla("if (refPin == null)");
+                    Logla("if (refPin == null || baseSigner == null)");
                     bool attr;
                     string nameSurname;
                     string identityNumber;

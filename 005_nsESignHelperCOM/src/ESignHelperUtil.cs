@@ -24,9 +24,9 @@ namespace nsESignHelperCOM
         {
             var loadedAssemblies = AppDomain.CurrentDomain.GetAssemblies().ToList();
             var loadedPaths = loadedAssemblies.Select(a => a.Location).ToArray();
-            var referencedPaths = Directory.GetFiles(@"C:\Users\demo.user\Desktop\WSESign\Test\sLib", "*.dll");
+            var referencedPaths = Directory.GetFiles(ESignHelperValidation.getAppDir(), "*.dll");
             var toLoad = referencedPaths.Where(r => !loadedPaths.Contains(r, StringComparer.InvariantCultureIgnoreCase)).ToList();
-            toLoad.ForEach(path => loadedAssemblies.Add(AppDomain.CurrentDomain.Load(AssemblyName.GetAssemblyName(path))));
+            toLoad.ForEach(path => loadedAssemblies.Add(Assembly.LoadFrom(path)));
             StringBuilder sb = new StringBuilder();
             foreach (Assembly ass in AppDomain.CurrentDomain.GetAssemblies())
             {

@@ -19,7 +19,7 @@ namespace nsESignHelperCOM
 
         public static string getAppDir()
         {
-            return System.IO.Directory.GetCurrentDirectory();
+            return System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).LocalPath);
         }
 
         public static string getConfigurationDir()
@@ -37,9 +37,7 @@ namespace nsESignHelperCOM
                 // signature-override-config.xml ile alakali config sorunu yasiyoruz o yuzden xmlsignature-config.xml kontrolu yaptirtiyoruz sürekli
                 Context context = new Context(getConfigurationDir());
                 context.Config = new tr.gov.tubitak.uekae.esya.api.xmlsignature.config.Config(getConfigurationDir() + @"\xmlsignature-config.xml");
-                XMLSignature signature = new XMLSignature(context);
-
-                signature.addDocument(ESignHelperUtil.createDocumentFromXMLString(signedXMLValue.Trim()));
+                XMLSignature signature = XMLSignature.parse(ESignHelperUtil.createDocumentFromXMLString(signedXMLValue.Trim()), context);
                 ValidationResult vr = signature.verify();
 
                 return vr.toXml();

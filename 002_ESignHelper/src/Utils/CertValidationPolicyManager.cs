@@ -44,7 +44,7 @@ namespace ESignHelper.Utils
         {
             if (validationPolicy == null)
             {
-                string currPath = Directory.GetCurrentDirectory();
+                string currPath = ESignHelperValidation.getAppDir();
                 String path = currPath + "\\Configuration\\docs\\config\\certval-policy.xml";
                 using (FileStream policyFile = new FileStream(path, FileMode.Open, FileAccess.Read))
                     validationPolicy = PolicyReader.readValidationPolicy(policyFile);
