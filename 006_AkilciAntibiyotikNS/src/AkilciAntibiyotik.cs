@@ -28,7 +28,7 @@ namespace AkilciAntibiyotikNS
         {
             // A new client per call carries the per-caller credentials in its default headers, so
             // each call sends only its own caller's name and password.
-            var httpClient = new HttpClient();
+            using var httpClient = new HttpClient();
             httpClient.BaseAddress = new Uri(BaseURL);
             httpClient.DefaultRequestHeaders.Add("username", _WSUserName);
             httpClient.DefaultRequestHeaders.Add("password", _WSPassword);
@@ -55,7 +55,7 @@ namespace AkilciAntibiyotikNS
             {
                 // Blocks on .Result so the method stays synchronous for native callers; the
                 // caller's thread waits for the whole request.
-                HttpResponseMessage response = httpClient.PostAsJsonAsync("api/AkilciAntibiyotik/TaniDegerlendir", degerlendirilecekParam).Result;
+                using HttpResponseMessage response = httpClient.PostAsJsonAsync("api/AkilciAntibiyotik/TaniDegerlendir", degerlendirilecekParam).Result;
                 // Any non-success status returns "", so the caller cannot tell which status came
                 // back.
                 if (response.IsSuccessStatusCode)
@@ -81,7 +81,7 @@ namespace AkilciAntibiyotikNS
             [MarshalAs(UnmanagedType.LPStr)] string _ICD10TaniKodu,
             int _TestSonucu)
         {
-            var httpClient = new HttpClient();
+            using var httpClient = new HttpClient();
             httpClient.BaseAddress = new Uri(BaseURL);
             httpClient.DefaultRequestHeaders.Add("username", _WSUserName);
             httpClient.DefaultRequestHeaders.Add("password", _WSPassword);
@@ -101,7 +101,7 @@ namespace AkilciAntibiyotikNS
             };
             // Unlike TaniDegerlendir there is no try/catch here, so network errors reach the
             // caller as exceptions.
-            HttpResponseMessage response = httpClient.PostAsJsonAsync("api/AkilciAntibiyotik/TestSonucuGir", girilecekParam).Result;
+            using HttpResponseMessage response = httpClient.PostAsJsonAsync("api/AkilciAntibiyotik/TestSonucuGir", girilecekParam).Result;
             if (response.IsSuccessStatusCode)
                 return response.Content.ReadAsStringAsync().Result;
             else
