@@ -20,7 +20,7 @@ namespace RenkliReceteToken
 
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(BaseURL);
                 client.DefaultRequestHeaders.Accept.Clear();
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
@@ -30,7 +30,7 @@ namespace RenkliReceteToken
                 token.Sifre = "<PASSWORD>";
                 token.KullaniciAdi = "<USERNAME>";
                 // Blocks on .Result, so the call runs synchronously for native callers.
-                HttpResponseMessage response = client.PostAsJsonAsync("api/receteapi/tokenolustur", token).Result;
+                using HttpResponseMessage response = client.PostAsJsonAsync("api/receteapi/tokenolustur", token).Result;
                 IEnumerable<string> xResponseData;
                 // The token comes back in the "Token" response header, not in the body; if that
                 // header is absent, the out value stays null.
@@ -44,7 +44,7 @@ namespace RenkliReceteToken
             }
             catch (Exception E)
             {
-                return E.Message;
+                return E.GetBaseException().Message;
 
             }
 

@@ -67,7 +67,7 @@ namespace AkilciAntibiyotikNS
             {
                 // Failures come back as the exception text in the same string as a JSON result, so
                 // callers must tell them apart by content.
-                return ex.Message;
+                return ex.GetBaseException().Message;
             }
         }
 
