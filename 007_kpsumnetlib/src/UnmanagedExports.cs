@@ -167,8 +167,8 @@ namespace kpsumnetlib
         }
 
         /// <summary>
-        /// Only an opened client is closed. In any other state the reference is just dropped, and
-        /// the_client is always null afterwards.
+        /// An opened client is closed; in any other state, such as Faulted, it is aborted. the_client
+        /// is always null afterwards.
         /// </summary>
         static void DestroyClient()
         {
@@ -178,11 +178,15 @@ namespace kpsumnetlib
                 {
                     if ((the_client as kpswsdltest.KPSTestServicesClient).State == System.ServiceModel.CommunicationState.Opened)
                         (the_client as kpswsdltest.KPSTestServicesClient).Close();
+                    else
+                        (the_client as kpswsdltest.KPSTestServicesClient).Abort();
                 }
                 else
                 {
                     if ((the_client as kpswsdl.KPSTestServicesClient).State == System.ServiceModel.CommunicationState.Opened)
                         (the_client as kpswsdl.KPSTestServicesClient).Close();
+                    else
+                        (the_client as kpswsdl.KPSTestServicesClient).Abort();
                 }
 
                 the_client = null;
@@ -256,9 +260,9 @@ namespace kpsumnetlib
                 }
 
                 TcIdenty = -1;
-                // When parsing fails, TryParse sets TcIdenty to 0, not -1. The service is then
-                // queried with 0, and no error is raised here.
-                long.TryParse(_tckimlik, out TcIdenty);
+                // A number that does not parse throws FormatException here, and the catch returns
+                // its message instead of querying the service.
+                TcIdenty = long.Parse(_tckimlik);
 
 
                 // A _method value that matches no case leaves obj null, so the call returns an

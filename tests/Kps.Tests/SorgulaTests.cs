@@ -58,12 +58,9 @@ public class SorgulaTests : IClassFixture<KpsStandInFixture>
     }
 
     [Fact]
-    public void Sorgula_queries_a_tc_that_does_not_parse_as_0()
+    public void Sorgula_with_a_tc_that_does_not_parse_returns_the_format_error()
     {
-        string xml = Sorgula(Url, "gizli", (int)methodlar.csKisiBilgisi, "10000000146x", 1);
-
-        Assert.Contains("<Hata>0 numaralı kişi kayıtlı değil</Hata>", xml);
-        Assert.DoesNotContain("<Sonuc>", xml);
+        Assert.Equal("The input string '10000000146x' was not in a correct format.", Sorgula(Url, "gizli", (int)methodlar.csKisiBilgisi, "10000000146x", 1));
     }
 
     [Fact]
