@@ -8,14 +8,15 @@ namespace Mail.ExchangeNotifications
 {
     public static class ExchangeMailer
     {
-        private static string Gonderen = "";
-        private static string UserName = "";
-        private static string Password = "";
-        private static string Url = "mail.example";
-        private static string Recipients = "";
-        private static string Subject = "";
-        private static string Body = "";
-        private static string[] Attachments;
+        // One copy per thread, so that concurrent calls do not send with one another's values.
+        [ThreadStatic] private static string Gonderen = "";
+        [ThreadStatic] private static string UserName = "";
+        [ThreadStatic] private static string Password = "";
+        [ThreadStatic] private static string Url = "mail.example";
+        [ThreadStatic] private static string Recipients = "";
+        [ThreadStatic] private static string Subject = "";
+        [ThreadStatic] private static string Body = "";
+        [ThreadStatic] private static string[] Attachments;
 
         /// <summary>
         /// Strings cross the interop boundary as ANSI char pointers.
